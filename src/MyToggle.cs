@@ -233,7 +233,7 @@ namespace Elden_Ring_By_TW
 			}
 			NewLateBinding.LateCall(e.Graphics, null, "DrawImage", new object[3]
 			{
-				bitmap.Clone(),
+				bitmap,
 				0,
 				0
 			}, null, null, null, IgnoreReturn: true);
