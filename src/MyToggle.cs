@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace Elden_Ring_By_TW
 {
@@ -231,12 +230,7 @@ namespace Elden_Ring_By_TW
 					num8 = checked(num8 + 1);
 				}
 			}
-			NewLateBinding.LateCall(e.Graphics, null, "DrawImage", new object[3]
-			{
-				bitmap,
-				0,
-				0
-			}, null, null, null, IgnoreReturn: true);
+			e.Graphics.DrawImage(bitmap, 0, 0);
 			graphics.Dispose();
 			bitmap.Dispose();
 		}
