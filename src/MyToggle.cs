@@ -159,9 +159,7 @@ namespace Elden_Ring_By_TW
 			int num = 0;
 			while (true)
 			{
-				int num2 = num;
-				int num3 = 5;
-				if (num2 > num3)
+				if (num > 5)
 				{
 					break;
 				}
@@ -184,9 +182,7 @@ namespace Elden_Ring_By_TW
 				int num5 = 0;
 				while (true)
 				{
-					int num6 = num5;
-					int num7 = 2;
-					if (num6 > num7)
+					if (num5 > 2)
 					{
 						break;
 					}
@@ -213,9 +209,7 @@ namespace Elden_Ring_By_TW
 				int num8 = 0;
 				while (true)
 				{
-					int num9 = num8;
-					int num10 = 2;
-					if (num9 > num10)
+					if (num8 > 2)
 					{
 						break;
 					}
