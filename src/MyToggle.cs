@@ -138,7 +138,6 @@ namespace Elden_Ring_By_TW
 
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			bool flag = true;
 			Bitmap bitmap = new Bitmap(Width, Height);
 			Graphics graphics = Graphics.FromImage(bitmap);
 			graphics.SmoothingMode = SmoothingMode.HighQuality;
@@ -169,8 +168,7 @@ namespace Elden_Ring_By_TW
 			LinearGradientBrush linearGradientBrush = new LinearGradientBrush(new Rectangle(0, 0, checked(Width - 1), checked(Height - 1)), Color.Transparent, Color.FromArgb(87, 88, 92), 90f);
 			graphics.DrawPath(new Pen(linearGradientBrush), Draw.RoundRect(new Rectangle(0, 0, checked(Width - 1), checked(Height - 2)), radius));
 			graphics.DrawPath(new Pen(Color.FromArgb(32, 33, 37)), Draw.RoundRect(new Rectangle(0, 0, checked(Width - 1), checked(Height - 3)), radius));
-			bool @checked = Checked;
-			if (!@checked)
+			if (!Checked)
 			{
 				LinearGradientBrush linearGradientBrush2 = new LinearGradientBrush(new Rectangle(0, 0, 30, checked(Height - 3)), Color.FromArgb(72, 79, 87), Color.FromArgb(48, 52, 55), 90f);
 				graphics.FillPath(linearGradientBrush2, Draw.RoundRect(new Rectangle(0, 0, 30, checked(Height - 3)), radius));
@@ -197,7 +195,7 @@ namespace Elden_Ring_By_TW
 					num5 = checked(num5 + 1);
 				}
 			}
-			else if (@checked == flag)
+			else
 			{
 				LinearGradientBrush linearGradientBrush5 = new LinearGradientBrush(new Rectangle(29, 0, 30, checked(Height - 3)), Color.FromArgb(145, 204, 238), Color.FromArgb(65, 177, 225), 90f);
 				graphics.FillPath(linearGradientBrush5, Draw.RoundRect(new Rectangle(29, 0, 30, checked(Height - 3)), radius));
