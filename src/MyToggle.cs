@@ -21,7 +21,7 @@ namespace Elden_Ring_By_TW
 
 		private Color BaseColor;
 
-		private Color BaseColorRed;
+		private Color BaseColorBlue;
 
 		private bool _Checked;
 
@@ -124,7 +124,7 @@ namespace Elden_Ring_By_TW
 		{
 			State = MouseState.None;
 			BaseColor = Color.White;
-			BaseColorRed = Color.FromArgb(65, 177, 225);
+			BaseColorBlue = Color.FromArgb(65, 177, 225);
 			SetStyle(ControlStyles.UserPaint, value: true);
 			SetStyle(ControlStyles.AllPaintingInWmPaint, value: true);
 			SetStyle(ControlStyles.OptimizedDoubleBuffer, value: true);
@@ -203,7 +203,7 @@ namespace Elden_Ring_By_TW
 				graphics.DrawPath(new Pen(linearGradientBrush6), Draw.RoundRect(new Rectangle(29, 0, 30, checked(Height - 3)), radius));
 				LinearGradientBrush linearGradientBrush7 = new LinearGradientBrush(new Rectangle(30, 1, 28, checked(Height - 5)), Color.FromArgb(169, 228, 255), Color.FromArgb(65, 177, 225), 90f);
 				graphics.DrawPath(new Pen(linearGradientBrush7), Draw.RoundRect(new Rectangle(30, 1, 28, checked(Height - 5)), radius));
-				graphics.DrawString("ON", Font, new SolidBrush(BaseColorRed), new Rectangle(15, 13, W, H), Helpers.CenterSF);
+				graphics.DrawString("ON", Font, new SolidBrush(BaseColorBlue), new Rectangle(15, 13, W, H), Helpers.CenterSF);
 				int num8 = 0;
 				while (true)
 				{
